@@ -289,7 +289,7 @@ public class  CVehRefreshPos
         return true;
       }
 
-      return base.CanConvertFrom(context, destinationType);
+      return base.CanConvertTo(context, destinationType);
     }
 
     // converts a CVehRefreshPos to an empty string

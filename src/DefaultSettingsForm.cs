@@ -112,7 +112,7 @@ namespace PCCrashNet
             this.tableLayoutPanel3.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 33.33333f));
             this.tableLayoutPanel3.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 33.33333f));
             this.tableLayoutPanel3.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 33.33333f));
-            this.tableLayoutPanel3.Controls.Add(this.Accept, 0, 0);
+            this.tableLayoutPanel3.Controls.Add(this.Accept, 1, 0);
             this.tableLayoutPanel3.Controls.Add(this.Speichern, 0, 0);
             this.tableLayoutPanel3.Controls.Add(this.Abbrechen, 2, 0);
             this.tableLayoutPanel3.Dock = DockStyle.Fill;

@@ -46,6 +46,7 @@ namespace PCCrashNetTests
 				Assert.Equal(i, conv.ConvertFromString(texts[i]));
 			}
 			Assert.Equal(0, conv.ConvertFromString("unbekannt"));
+			Assert.True(TypeDescriptor.GetProperties(new CAppSettings())["VRefrPos"].Converter.CanConvertTo(typeof(string)));
 		}
 	}
 }

@@ -33,16 +33,19 @@ namespace PCCrashNetTests
 		public void TextsAreLocalized()
 		{
 			string[] texts = null;
+			int[] lefts = null;
 			using (DefaultSettingsForm form = new DefaultSettingsForm())
 			{
 				form.Shown += (sender, e) =>
 				{
 					texts = new[] { form.Text, FindControl(form, "Speichern").Text, FindControl(form, "Accept").Text, FindControl(form, "Abbrechen").Text };
+					lefts = new[] { FindControl(form, "Speichern").Left, FindControl(form, "Accept").Left, FindControl(form, "Abbrechen").Left };
 					form.Close();
 				};
 				form.ShowDialog();
 			}
 			Assert.Equal(new[] { "Grundeinstellungen", "Speichern", "Übernehmen", "Abbrechen" }, texts);
+			Assert.True(lefts[0] < lefts[1] && lefts[1] < lefts[2]);
 
 			PropertyDescriptorCollection props = TypeDescriptor.GetProperties(new CAppSettings());
 			Assert.Equal("KFZ-Datenbank", props["StrDatabase"].DisplayName);
