@@ -16,11 +16,6 @@ namespace DSDLibCLR
 		/// </summary>
 		public static String NetReplaceLanguage(String strText)
 		{
-			if (strText == null)
-			{
-				return strText;
-			}
-
 			Match match = Regex.Match(strText, @"^ID_\d+ (.*)$", RegexOptions.Singleline);
 			return match.Success ? match.Groups[1].Value : strText;
 		}
