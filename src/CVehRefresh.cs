@@ -80,7 +80,7 @@ public class CVehRefreshCritConverter : TypeConverter
    public override Object ConvertFrom(ITypeDescriptorContext context, System.Globalization.CultureInfo culture, Object value)
    {
       // Text that matches no entry falls back to index 0, the current-position-only choice.
-      int iproj=0;
+      int iCrit=0;
 
       for(int i=0; i<m_iCnt; ++i)
       {
@@ -88,23 +88,18 @@ public class CVehRefreshCritConverter : TypeConverter
          // producing the same strings as the constructor.
          if (m_strArr[i]==value.ToString())
          {
-           iproj=i;
+           iCrit=i;
            break;
          }
       }
 
-      return iproj;
+      return iCrit;
    }
 
    public Object ConvertFromString(
            ITypeDescriptorContext context, System.Globalization.CultureInfo culture,String text)
    {
-		Object retVal;
-		
-		int iproj=0;
-
-      retVal=(Object)iproj;
-		return retVal;
+		return 0;
 
    }
 
@@ -112,9 +107,7 @@ public class CVehRefreshCritConverter : TypeConverter
            ITypeDescriptorContext context, System.Globalization.CultureInfo culture, 
            Object value)
    {
-      String strVal="";
-
-		return strVal;
+		return "";
 
    }
 
@@ -124,12 +117,7 @@ public class CVehRefreshCritConverter : TypeConverter
    /// </summary>
    public override StandardValuesCollection GetStandardValues(ITypeDescriptorContext context)
    {
-	   StandardValuesCollection standardValues=null;
-
-      standardValues=
-         new StandardValuesCollection(m_strArr);
-
-	   return standardValues;
+	   return new StandardValuesCollection(m_strArr);
    }
 }  // end of class CVehRefreshCritConverter
 
@@ -226,8 +214,7 @@ public class  CVehRefreshPos
       {
         get
         {
-           double ret = this.m_dTimeIncr;
-           return ret;
+           return this.m_dTimeIncr;
         }
         set
         {
@@ -244,8 +231,7 @@ public class  CVehRefreshPos
       {
         get
         {
-           double ret = this.m_dDistIncr;
-           return ret;
+           return this.m_dDistIncr;
         }
         set
         {
@@ -260,8 +246,7 @@ public class  CVehRefreshPos
       {
         get
         {
-           int ret = this.m_iCriterion;
-           return ret;
+           return this.m_iCriterion;
         }
         set
         {
