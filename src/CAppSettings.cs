@@ -56,7 +56,7 @@ namespace PCCrashNet
 		protected bool					m_bDetCarShape;
 		protected CVehRefreshPos		m_VehRefreshPos;
 
-		protected double m_dImpMass;
+		protected double m_dImpFactor;
 
 		protected double m_dBrakeLag;
 		protected double m_dCOGHeight;
@@ -831,8 +831,6 @@ namespace PCCrashNet
         public bool bDeformLines
 		{
 			get { 
-				// This getter returns the comparison directly instead of using ?:, which gives the
-				// same result.
 				return (m_lKindOfRefresh & 67108864)!=0; 
 			}
 			set	{ 
@@ -1081,13 +1079,11 @@ namespace PCCrashNet
         [TypeConverter(typeof(CDoubleValueConverter))]
         public double dImpFactor
 		{
-			// The property is named dImpFactor but it reads and writes m_dImpMass; no other member
-			// touches that field.
 			get { 
-				return m_dImpMass; 
+				return m_dImpFactor; 
 			}
 			set {
-				m_dImpMass=value;
+				m_dImpFactor=value;
 			}
 		}
 
