@@ -16,11 +16,7 @@ namespace PCCrashNet
 		/// </summary>
 		public static void NetSetupWindowTexts(int hWnd)
 		{
-			Control ctrl = Control.FromHandle((IntPtr)hWnd);
-			if (ctrl != null)
-			{
-				SetupTexts(ctrl);
-			}
+			SetupTexts(Control.FromHandle((IntPtr)hWnd));
 		}
 
 		private static void SetupTexts(Control ctrl)
